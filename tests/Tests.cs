@@ -53,10 +53,10 @@ public class Tests
 	[Fact]
 	public void CoinLabelShowsTheAwardForAboutASecond()
 	{
-		string[] lines = Lines("wait 0.1\nstunt 1000\nwait 0.9\nwait 0.2\nstunt 1500 1000 500\nwait 0.1\nwait 1");
+		string[] lines = Lines("wait 0.1\nstunt 1500 1000 500\nwait 0.1\nwait 1\nstunt 1000\nwait 0.9\nwait 0.2");
 		Assert.EndsWith("coins -", lines[0]);
-		Assert.EndsWith("coins +$1000", lines[2]);
-		Assert.EndsWith("coins -", lines[3]);
-		Assert.EndsWith("coins +$500", lines[5]);
+		Assert.EndsWith("coins +$500", lines[2]);
+		Assert.EndsWith("coins +$1000", lines[5]);
+		Assert.EndsWith("coins -", lines[6]);
 	}
 }
