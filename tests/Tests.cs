@@ -2,8 +2,7 @@ using System.IO;
 using Xunit;
 
 // The statics outlive a scene, as in the game: one class, and each test leaves them as it found them.
-public class Tests
-{
+public class Tests {
 	static string[] Lines(string commands)
 	{
 		StringWriter output = new StringWriter();
