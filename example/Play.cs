@@ -69,7 +69,7 @@ public static class Play {
 					default:
 						throw new FormatException();
 				}
-				output.WriteLine($"player {player.transform.position} pedestrian {pedestrian.transform.position} speed {walk.MovingForce} hit {CharacterWalkAnimation.PedestrianHit} push {pedestrian.rigidbody.velocity} coins {(coins.enabled ? coins.text : "-")}");
+				output.WriteLine($"player {player.transform.position} pedestrian {pedestrian.transform.position} speed {walk.MovingForce} hit {walk.PedestrianHit} push {pedestrian.rigidbody.velocity} coins {(coins.enabled ? coins.text : "-")}");
 			}
 			catch (SystemException)
 			{

@@ -16,7 +16,7 @@ public class CharacterMove : MonoBehaviour {
 		if (Input.GetKey (KeyCode.N)) 
 		{
 			//move the character
-			Character.Move(look *100f, false, false, -look);
+			Character.Move((look - transform.position) *100f, false, false, look);
 	
 		}
 	}

@@ -16,8 +16,8 @@ public class CharacterWalkAnimation : MonoBehaviour {
 
 	public float TimeSinceHit = 0f;
 	public static int PedestrianTotals = 100;
-	public static bool StartHitTimer = false;
-	public static bool PedestrianHit = false;
+	public bool StartHitTimer = false;
+	public bool PedestrianHit = false;
 
 	public Vector3 StartingPosition = Vector3.zero;
 	public Quaternion StartingRotation;
@@ -59,8 +59,6 @@ public class CharacterWalkAnimation : MonoBehaviour {
 			PedestrianHit = false;
 		}
 
-		// PedestrianHit is static, so one hit starts the timer on every pedestrian, and any one
-		// that revives clears it for all.
 		if (PedestrianHit == true) {
 			StartHitTimer = true;
 		}
@@ -115,7 +113,7 @@ public class CharacterWalkAnimation : MonoBehaviour {
 			Character.GetComponent<CharacterWalkAnimation>().AnimationSpeed = 0f;
 
 			//add force of explosion to character model
-			Character.rigidbody.AddExplosionForce(1000f, transform.position, 10f);
+			Character.rigidbody.AddExplosionForce(1000f, other.gameObject.transform.position, 10f);
 			// The push is applied 10 units above the body so it tips the pedestrian over instead
 			// of sliding it.
 			Character.rigidbody.AddForceAtPosition(Vector3.forward * 5, new Vector3(Character.transform.position.x, 

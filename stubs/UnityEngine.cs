@@ -17,7 +17,7 @@ namespace UnityEngine {
 			this.x = x; this.y = y; this.z = z;
 		}
 		public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
-		public static Vector3 operator -(Vector3 a) => a * -1f;
+		public static Vector3 operator -(Vector3 a, Vector3 b) => a + b * -1f;
 		public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
 		public float magnitude => (float)Math.Sqrt(x * x + y * y + z * z);
 		public Vector3 normalized => magnitude > 0 ? this * (1 / magnitude) : zero;
@@ -93,7 +93,7 @@ namespace UnityEngine {
 		public void AddForceAtPosition(Vector3 force, Vector3 position) => velocity = velocity + force;
 		public void AddExplosionForce(float force, Vector3 position, float radius)
 		{
-			Vector3 away = transform.position + -position;
+			Vector3 away = transform.position - position;
 			if (away.magnitude <= radius)
 				velocity = velocity + away.normalized * force;
 		}

@@ -13,10 +13,10 @@ public class Tests {
 	[Fact]
 	public void PlayerWalksTowardTheCubeWhileNIsHeld()
 	{
-		string[] lines = Lines("cube 3 0 4\nwait 1\nhold\nwait 1\nrelease\nwait 1");
+		string[] lines = Lines("cube 3 0 4\nwait 1\nhold\nwait 1\ncube 3.6 0 0.8\nwait 1\nrelease\nwait 1");
 		Assert.StartsWith("player (0.0, 0.0, 0.0)", lines[1]);
 		Assert.StartsWith("player (0.6, 0.0, 0.8)", lines[3]);
-		Assert.StartsWith("player (0.6, 0.0, 0.8)", lines[5]);
+		Assert.StartsWith("player (1.6, 0.0, 0.8)", lines[7]);
 	}
 
 	[Fact]
@@ -38,7 +38,9 @@ public class Tests {
 			Assert.Contains("pedestrian (0.0, 0.0, 100.0) speed 0 hit True", lines[2]);
 			Assert.Contains("pedestrian (0.0, 0.0, 0.6) speed 0.8 hit False", lines[3]);
 		}
-		Assert.Contains("speed 100 hit False", Lines("hit Tree")[0]);
+		// another pedestrian, knocked down, leaves this one walking
+		Lines("hit AICars");
+		Assert.Contains("speed 100 hit False", Lines("hit Tree\nwait 31")[1]);
 	}
 
 	[Fact]
